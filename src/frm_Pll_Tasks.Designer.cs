@@ -1,0 +1,126 @@
+namespace ParallelComputing
+{
+	partial class frm_Pll_Tasks
+	{
+		/// <summary>
+		/// Required designer variable.
+		/// </summary>
+		private System.ComponentModel.IContainer components = null;
+
+		/// <summary>
+		/// Clean up any resources being used.
+		/// </summary>
+		/// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && (components != null))
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		#region Windows Form Designer generated code
+
+		/// <summary>
+		/// Required method for Designer support - do not modify
+		/// the contents of this method with the code editor.
+		/// </summary>
+		private void InitializeComponent()
+		{
+			this.btnSeq = new System.Windows.Forms.Button();
+			this.btnClr = new System.Windows.Forms.Button();
+			this.txtResult = new System.Windows.Forms.TextBox();
+			this.btnParallel = new System.Windows.Forms.Button();
+			this.btnPll_StartNew = new System.Windows.Forms.Button();
+			this.btnParallel_ExtCancel = new System.Windows.Forms.Button();
+			this.SuspendLayout();
+			// 
+			// btnSeq
+			// 
+			this.btnSeq.Location = new System.Drawing.Point(12, 42);
+			this.btnSeq.Name = "btnSeq";
+			this.btnSeq.Size = new System.Drawing.Size(75, 23);
+			this.btnSeq.TabIndex = 0;
+			this.btnSeq.Text = "Sequential";
+			this.btnSeq.UseVisualStyleBackColor = true;
+			this.btnSeq.Click += new System.EventHandler(this.btnSeq_Click);
+			// 
+			// btnClr
+			// 
+			this.btnClr.Location = new System.Drawing.Point(500, 342);
+			this.btnClr.Name = "btnClr";
+			this.btnClr.Size = new System.Drawing.Size(57, 23);
+			this.btnClr.TabIndex = 8;
+			this.btnClr.Text = "Clear";
+			this.btnClr.UseVisualStyleBackColor = true;
+			this.btnClr.Click += new System.EventHandler(this.btnClr_Click);
+			// 
+			// txtResult
+			// 
+			this.txtResult.Location = new System.Drawing.Point(12, 371);
+			this.txtResult.Multiline = true;
+			this.txtResult.Name = "txtResult";
+			this.txtResult.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
+			this.txtResult.Size = new System.Drawing.Size(555, 132);
+			this.txtResult.TabIndex = 7;
+			// 
+			// btnParallel
+			// 
+			this.btnParallel.Location = new System.Drawing.Point(12, 71);
+			this.btnParallel.Name = "btnParallel";
+			this.btnParallel.Size = new System.Drawing.Size(75, 23);
+			this.btnParallel.TabIndex = 9;
+			this.btnParallel.Text = "Parallel";
+			this.btnParallel.UseVisualStyleBackColor = true;
+			this.btnParallel.Click += new System.EventHandler(this.btnParallel_Click);
+			// 
+			// btnPll_StartNew
+			// 
+			this.btnPll_StartNew.Location = new System.Drawing.Point(12, 100);
+			this.btnPll_StartNew.Name = "btnPll_StartNew";
+			this.btnPll_StartNew.Size = new System.Drawing.Size(75, 34);
+			this.btnPll_StartNew.TabIndex = 10;
+			this.btnPll_StartNew.Text = "Parallel\r\n- StartNew()";
+			this.btnPll_StartNew.UseVisualStyleBackColor = true;
+			this.btnPll_StartNew.Click += new System.EventHandler(this.btnPll_StartNew_Click);
+			// 
+			// btnParallel_ExtCancel
+			// 
+			this.btnParallel_ExtCancel.Location = new System.Drawing.Point(12, 140);
+			this.btnParallel_ExtCancel.Name = "btnParallel_ExtCancel";
+			this.btnParallel_ExtCancel.Size = new System.Drawing.Size(75, 36);
+			this.btnParallel_ExtCancel.TabIndex = 11;
+			this.btnParallel_ExtCancel.Text = "External Cancellation";
+			this.btnParallel_ExtCancel.UseVisualStyleBackColor = true;
+			this.btnParallel_ExtCancel.Click += new System.EventHandler(this.btnParallel_ExtCancel_Click);
+			// 
+			// frm_Pll_Tasks
+			// 
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.ClientSize = new System.Drawing.Size(579, 515);
+			this.Controls.Add(this.btnParallel_ExtCancel);
+			this.Controls.Add(this.btnPll_StartNew);
+			this.Controls.Add(this.btnParallel);
+			this.Controls.Add(this.btnClr);
+			this.Controls.Add(this.txtResult);
+			this.Controls.Add(this.btnSeq);
+			this.MaximizeBox = false;
+			this.Name = "frm_Pll_Tasks";
+			this.Text = "Parallel Tasks";
+			this.ResumeLayout(false);
+			this.PerformLayout();
+
+		}
+
+		#endregion
+
+		private System.Windows.Forms.Button btnSeq;
+		private System.Windows.Forms.Button btnClr;
+		private System.Windows.Forms.TextBox txtResult;
+		private System.Windows.Forms.Button btnParallel;
+		private System.Windows.Forms.Button btnPll_StartNew;
+		private System.Windows.Forms.Button btnParallel_ExtCancel;
+	}
+}
