@@ -161,7 +161,7 @@ namespace ParallelComputing {
 		private void CompleteAddingToCollections( int MilliSecs ) {
 			Thread.Sleep( MilliSecs );
 			BlockingCollections
-				.Select( x => { x.Value.CompleteAdding(); return x.Key; } );
+				.Select( x => { x.Value.CompleteAdding(); return x.Key; } ).ToList();
 		}
 
 		private void GoToNextStage( string CurrentStage, StringBuilder SBldr, Random r ) {
@@ -272,8 +272,8 @@ namespace ParallelComputing {
 		}
 
 		private void btnStop_Click( object sender, EventArgs e ) {
-			// This needs a stoppable run to have started first. Until then CancTokSrc is null.
-			CancTokSrc.Cancel();
+			// Until a stoppable run has started, CancTokSrc is null and there is nothing to stop.
+			CancTokSrc?.Cancel();
 		}
 
 	}
