@@ -35,13 +35,16 @@ namespace ParallelComputing
 
 		private void btnSeq_Click(object sender, EventArgs e)
 		{
-			S.TimedAction(Sequential, "Tree of depth " + DEPTH + ", sequential.", pts_AddTo_txtResult_LIFO);
+			S.TimedAction(() => CountNodes(Walk_Seq), "Tree of depth " + DEPTH + ", sequential.", pts_AddTo_txtResult_LIFO);
 		}
 
-		void Sequential()
+		/// <summary>
+		/// Walks the whole tree with the given walk and logs how many nodes it visited.
+		/// </summary>
+		void CountNodes(Action<int> walk)
 		{
 			NodesVisited = 0;
-			Walk_Seq(DEPTH);
+			walk(DEPTH);
 			AddTo_txtResult_NOTICE(string.Format("{0} nodes visited.", NodesVisited));
 		}
 
@@ -56,14 +59,7 @@ namespace ParallelComputing
 
 		private void btnDynTasks_Click(object sender, EventArgs e)
 		{
-			S.TimedAction(DynamicTasks, "Tree of depth " + DEPTH + ", a new task for each child.", pts_AddTo_txtResult_LIFO);
-		}
-
-		void DynamicTasks()
-		{
-			NodesVisited = 0;
-			Walk_Dyn(DEPTH);
-			AddTo_txtResult_NOTICE(string.Format("{0} nodes visited.", NodesVisited));
+			S.TimedAction(() => CountNodes(Walk_Dyn), "Tree of depth " + DEPTH + ", a new task for each child.", pts_AddTo_txtResult_LIFO);
 		}
 
 		void Walk_Dyn(int depth)
