@@ -83,7 +83,7 @@ namespace ParallelComputing
         {
             People = new List<Person>();
 
-            Parallel.For(0, (long)NumPeople.Value, () => new Tuple<List<Person>, Random>(new List<Person>(), new Random()),
+            Parallel.For(0, (long)NumPeople.Value, () => new Tuple<List<Person>, Random>(new List<Person>(), new Random(Guid.NewGuid().GetHashCode())),
                            (iCur, LoopState, LocalTuple) =>
                            {
                                Person OnePerson = new Person();
