@@ -4,12 +4,11 @@
  * Tasks button starts a new task for each child as the walk reaches it and waits for both. Both
  * log how many nodes they visited.
  */
+using ParallelComputing.Classes;
 using System;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-
-using S = ParallelComputing.Classes.Utilities;
 
 namespace ParallelComputing
 {
@@ -30,12 +29,12 @@ namespace ParallelComputing
 		void VisitNode()
 		{
 			Interlocked.Increment(ref NodesVisited);
-			S.DoCpuIntensiveOperation(NODE_SECONDS);
+			Utilities.DoCpuIntensiveOperation(NODE_SECONDS);
 		}
 
 		private void btnSeq_Click(object sender, EventArgs e)
 		{
-			S.TimedAction(() => CountNodes(Walk_Seq), "Tree of depth " + DEPTH + ", sequential.", pts_AddTo_txtResult_LIFO);
+			Utilities.TimedAction(() => CountNodes(Walk_Seq), "Tree of depth " + DEPTH + ", sequential.", pts_AddTo_txtResult_LIFO);
 		}
 
 		/// <summary>
@@ -59,7 +58,7 @@ namespace ParallelComputing
 
 		private void btnDynTasks_Click(object sender, EventArgs e)
 		{
-			S.TimedAction(() => CountNodes(Walk_Dyn), "Tree of depth " + DEPTH + ", a new task for each child.", pts_AddTo_txtResult_LIFO);
+			Utilities.TimedAction(() => CountNodes(Walk_Dyn), "Tree of depth " + DEPTH + ", a new task for each child.", pts_AddTo_txtResult_LIFO);
 		}
 
 		void Walk_Dyn(int depth)

@@ -4,12 +4,11 @@
  * after another; the Futures button runs F2 as a Task<int> while F3 runs on the calling thread,
  * then reads the task's Result for F4. Both log the same d.
  */
+using ParallelComputing.Classes;
 using System;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-
-using S = ParallelComputing.Classes.Utilities;
 
 namespace ParallelComputing
 {
@@ -25,17 +24,17 @@ namespace ParallelComputing
 			pts_AddTo_txtResult_LIFO = AddTo_txtResult_LIFO;
 		}
 
-		int F1() { S.DoCpuIntensiveOperation(STEP_SECONDS); return 10; }
+		int F1() { Utilities.DoCpuIntensiveOperation(STEP_SECONDS); return 10; }
 
-		int F2(int a) { S.DoCpuIntensiveOperation(STEP_SECONDS); return a + 5; }
+		int F2(int a) { Utilities.DoCpuIntensiveOperation(STEP_SECONDS); return a + 5; }
 
-		int F3(int a) { S.DoCpuIntensiveOperation(STEP_SECONDS); return a * 2; }
+		int F3(int a) { Utilities.DoCpuIntensiveOperation(STEP_SECONDS); return a * 2; }
 
-		int F4(int b, int c) { S.DoCpuIntensiveOperation(STEP_SECONDS); return b + c; }
+		int F4(int b, int c) { Utilities.DoCpuIntensiveOperation(STEP_SECONDS); return b + c; }
 
 		private void btnSeq_Click(object sender, EventArgs e)
 		{
-			S.TimedAction(Sequential, "4 steps, sequential.", pts_AddTo_txtResult_LIFO);
+			Utilities.TimedAction(Sequential, "4 steps, sequential.", pts_AddTo_txtResult_LIFO);
 		}
 
 		void Sequential()
@@ -48,7 +47,7 @@ namespace ParallelComputing
 
 		private void btnFutures_Click(object sender, EventArgs e)
 		{
-			S.TimedAction(WithFutures, "4 steps, F2 as a future beside F3.", pts_AddTo_txtResult_LIFO);
+			Utilities.TimedAction(WithFutures, "4 steps, F2 as a future beside F3.", pts_AddTo_txtResult_LIFO);
 		}
 
 		void WithFutures()

@@ -2,14 +2,13 @@
  * Runs a handful of steps, each a short burst of CPU work, in three ways and times each run: a
  * plain for loop, Parallel.For, and Parallel.For with a thread-local subtotal that is merged into
  * one total when each thread is done. Every button hands its routine, a label and
- * pts_AddTo_txtResult_LIFO to S.TimedAction.
+ * pts_AddTo_txtResult_LIFO to Utilities.TimedAction.
  */
+using ParallelComputing.Classes;
 using System;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-
-using S = ParallelComputing.Classes.Utilities;
 
 namespace ParallelComputing
 {
@@ -26,11 +25,11 @@ namespace ParallelComputing
 			pts_AddTo_txtResult_LIFO = AddTo_txtResult_LIFO;
 		}
 
-		void DoStep(int i) { S.DoCpuIntensiveOperation(STEP_SECONDS); }
+		void DoStep(int i) { Utilities.DoCpuIntensiveOperation(STEP_SECONDS); }
 
 		private void btnSeq_Click(object sender, EventArgs e)
 		{
-			S.TimedAction(SequentialLoop, STEPS + " steps, sequential.", pts_AddTo_txtResult_LIFO);
+			Utilities.TimedAction(SequentialLoop, STEPS + " steps, sequential.", pts_AddTo_txtResult_LIFO);
 		}
 
 		void SequentialLoop()
@@ -41,7 +40,7 @@ namespace ParallelComputing
 
 		private void btnParallel_Click(object sender, EventArgs e)
 		{
-			S.TimedAction(ParallelLoop, STEPS + " steps, Parallel.For.", pts_AddTo_txtResult_LIFO);
+			Utilities.TimedAction(ParallelLoop, STEPS + " steps, Parallel.For.", pts_AddTo_txtResult_LIFO);
 		}
 
 		void ParallelLoop()
@@ -51,7 +50,7 @@ namespace ParallelComputing
 
 		private void btnThreadLocal_Click(object sender, EventArgs e)
 		{
-			S.TimedAction(ThreadLocalLoop, STEPS + " steps, Parallel.For with a thread-local subtotal.", pts_AddTo_txtResult_LIFO);
+			Utilities.TimedAction(ThreadLocalLoop, STEPS + " steps, Parallel.For with a thread-local subtotal.", pts_AddTo_txtResult_LIFO);
 		}
 
 		void ThreadLocalLoop()

@@ -2,16 +2,14 @@
  * Runs two or three calls of DoLeft and DoRight in four ways and times each run: one after
  * another, through Parallel.Invoke, as separate Task.Factory.StartNew tasks joined by WaitAll, and
  * with a CancellationTokenSource that another thread cancels after one second. Every button hands
- * its routine, a label and pts_AddTo_txtResult_LIFO to S.TimedAction. The cts field is shared by
- * the click handler that creates it, the cancel thread and the routine that reads its token. Text
- * from worker threads reaches txtResult only through BeginInvoke.
+ * its routine, a label and pts_AddTo_txtResult_LIFO to Utilities.TimedAction. The cts field is
+ * shared by the click handler that creates it, the cancel thread and the routine that reads its
+ * token. Text from worker threads reaches txtResult only through BeginInvoke.
  */
 using ParallelComputing.Classes;
 using System;
 using System.Threading;
 using System.Windows.Forms;
-
-using S = ParallelComputing.Classes.Utilities;
 
 namespace ParallelComputing
 {
@@ -35,9 +33,9 @@ namespace ParallelComputing
 			pts_AddTo_txtResult_LIFO = AddTo_txtResult_LIFO;   // easy way to pass any funtion name to BeginInvoke of forms
 		}
 
-		void DoLeft() { S.DoCpuIntensiveOperation(3); }
+		void DoLeft() { Utilities.DoCpuIntensiveOperation(3); }
 
-		void DoRight() { S.DoCpuIntensiveOperation(5); }
+		void DoRight() { Utilities.DoCpuIntensiveOperation(5); }
 
 		// Parallel execution: Use user's choice between sequential and parallel execution (such as can be affected by multicore CPU's)
 		// This routines uses a combination of System.Threading.Tasks features using the Parallel class
@@ -45,7 +43,7 @@ namespace ParallelComputing
 
 		private void btnSeq_Click(object sender, EventArgs e)
 		{
-			S.TimedAction(SequentialInvoke, "2 steps, sequential.", pts_AddTo_txtResult_LIFO);
+			Utilities.TimedAction(SequentialInvoke, "2 steps, sequential.", pts_AddTo_txtResult_LIFO);
 		}
 
 		void SequentialInvoke()
@@ -57,7 +55,7 @@ namespace ParallelComputing
 
 		private void btnParallel_Click(object sender, EventArgs e)
 		{
-			S.TimedAction(ParallelInvoke, "2 steps, parallel.", pts_AddTo_txtResult_LIFO);
+			Utilities.TimedAction(ParallelInvoke, "2 steps, parallel.", pts_AddTo_txtResult_LIFO);
 		}
 
 		void ParallelInvoke()
@@ -69,7 +67,7 @@ namespace ParallelComputing
 
 		private void btnPll_StartNew_Click(object sender, EventArgs e)
 		{
-			S.TimedAction(Parallel_StartNew, "3 Task.Factory.StartNew(), that is, 3 tasks. " +
+			Utilities.TimedAction(Parallel_StartNew, "3 Task.Factory.StartNew(), that is, 3 tasks. " +
 				"\r\n\t\t1) The time is lower than the minimum sum of times, which shows that 1 core is doing multiple tasks as well." +
 				"\r\n\t\t2) Also, if we wait for the tasks outside the function which initiates the Tasks, then the application remains responsive since the function returns immediately.",
 				pts_AddTo_txtResult_LIFO);
@@ -103,7 +101,7 @@ namespace ParallelComputing
 			// Started before the timed run so that the one-second countdown overlaps it.
 			thread_Cancel_AfterSomeTime.Start();
 
-			S.TimedAction(Parallel_StartNew_ExternalCancel,
+			Utilities.TimedAction(Parallel_StartNew_ExternalCancel,
 				"2 Task.Factory.StartNew() - one of them having a CancellationToken, cancel this task after 1 second, so total will be less than the sum of times for the two underlying functions." +
 					"\r\n\t\tThat is,  the second call to the function in the second task will not be executed.",
 				pts_AddTo_txtResult_LIFO);
