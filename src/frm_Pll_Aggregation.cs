@@ -44,7 +44,7 @@ namespace ParallelComputing
         private void btnGetPeopleDigits_Seq_Click(object sender, EventArgs e)
         {
             Utilities.TimedAction(GetPeopleDigits_Seq,
-                string.Format("Get favorite numbers of people SEQUENTIALLY."), pts_AddTo_txtResult_LIFO);
+                "Get favorite numbers of people SEQUENTIALLY.", pts_AddTo_txtResult_LIFO);
 
             ShowTotalPeople();
             ShowAnalyzeButtons();
@@ -73,7 +73,7 @@ namespace ParallelComputing
         private void btnGetPeopleDigits_Click(object sender, EventArgs e)
         {
             Utilities.TimedAction(GetPeopleDigits,
-                string.Format("Get favorite numbers of people PARALLELY."), pts_AddTo_txtResult_LIFO);
+                "Get favorite numbers of people PARALLELY.", pts_AddTo_txtResult_LIFO);
 
             ShowTotalPeople();
             ShowAnalyzeButtons();
@@ -103,7 +103,7 @@ namespace ParallelComputing
         private void btnSeq_Click(object sender, EventArgs e)
         {
             Utilities.TimedAction(GetCountsOfFavoriteNumbers_Seq,
-                string.Format("For each number, get how many favor it, SEQUENTIALLY."), pts_AddTo_txtResult_LIFO);
+                "For each number, get how many favor it, SEQUENTIALLY.", pts_AddTo_txtResult_LIFO);
         }
 
         void GetCountsOfFavoriteNumbers_Seq()
@@ -121,7 +121,7 @@ namespace ParallelComputing
         private void btnPLinq_Click(object sender, EventArgs e)
         {
             Utilities.TimedAction(GetCountsOfFavoriteNumbers_PLinq,
-                string.Format("For each number, get how many favor it, USING PLINQ."), pts_AddTo_txtResult_LIFO);
+                "For each number, get how many favor it, USING PLINQ.", pts_AddTo_txtResult_LIFO);
         }
 
         void GetCountsOfFavoriteNumbers_PLinq()
@@ -135,19 +135,18 @@ namespace ParallelComputing
         private void btnPllEnumerableAgg_Click(object sender, EventArgs e)
         {
             Utilities.TimedAction(GetCountsOfFavoriteNumbers_PllEnumerableAgg,
-                string.Format("For each number, get how many favor it, USING ParallelEnumerable.Aggregate."), pts_AddTo_txtResult_LIFO);
+                "For each number, get how many favor it, USING ParallelEnumerable.Aggregate.", pts_AddTo_txtResult_LIFO);
         }
 
         void GetCountsOfFavoriteNumbers_PllEnumerableAgg()
         {
-            CreateEmptyResultSet();
-            var F = People.AsParallel().
+            var Result = People.AsParallel().
                     Aggregate(() => CreateEmptyResultSet(),
                     (localResultSet, OnePerson) => { foreach (var FavNum in OnePerson.FavoriteNumbers) localResultSet[FavNum] = int.Parse(localResultSet[FavNum].ToString()) + 1; return localResultSet; },
                     (finalResultSet, localResultSet) => { foreach (var FavNum in localResultSet.Keys) finalResultSet[FavNum] = int.Parse(finalResultSet[FavNum].ToString()) + int.Parse(localResultSet[FavNum].ToString()); return finalResultSet; },
                     finalResultSet => GetHashTable(finalResultSet));
 
-            AddTo_txtResult_NOTICE(F);
+            AddTo_txtResult_NOTICE(Result);
         }
 
         #region Functions
